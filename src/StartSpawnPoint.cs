@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the object tagged "Player" to StartSpawn when the scene starts.
+/// </summary>
+public class StartSpawnPoint : MonoBehaviour {
+
+    private GameObject AirPl;
+    public GameObject StartSpawn;
+    public Vector3 Tr;
+
+    void Start () {
+        AirPl = GameObject.FindWithTag("Player");
+        
+        Transform AirPlTransf = AirPl.GetComponent<Transform>();
+        Transform StartSpawnTransform = StartSpawn.GetComponent<Transform>();
+
+        Tr = StartSpawn.transform.position;
+        AirPl.transform.position = Tr;
+
+      
+        
+    }
+	
+	void Update () {
+	
+	}
+}
