@@ -15,7 +15,7 @@ public class ChestScript : MonoBehaviour
     private CoinsTexter coinTexter;
     public AudioSource ChestSound;
 
-    public CoinsAmont coi;
+    public MoneyScore coi;
 
     
     void Start()

@@ -49,15 +49,14 @@ namespace UnityStandardAssets._2D
         }
 
 		void InvFun(){
-            // NumLev is re-read from Levload at load time. A value set only in NumLev by the LevN
-            // methods is overwritten here, and only what is in Levload gets loaded.
+            // NumLev is re-read from Levload at load time, which the LevN methods also write.
             NumLev = StatLevButInfo.Levload;
 			 SceneManager.LoadScene(NumLev);
 
 		}
 
         /// <summary>
-        /// Only this handler also writes Levload. The others change NumLev alone.
+        /// Like every LevN handler, this writes both NumLev and Levload.
         /// </summary>
         public void Lev1()
         {
@@ -81,6 +80,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level2Bool == true)
             {
                 NumLev = "Lev1";
+                StatLevButInfo.Levload = NumLev;
                 
             }
         }
@@ -90,6 +90,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level3Bool == true)
             {
                 NumLev = "Lev2";
+                StatLevButInfo.Levload = NumLev;
                 
             }
         }
@@ -99,6 +100,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level4Bool == true)
             {
                 NumLev = "Lev3";
+                StatLevButInfo.Levload = NumLev;
                 
             }
         }
@@ -108,6 +110,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level5Bool == true)
             {
                 NumLev = "Lev4";
+                StatLevButInfo.Levload = NumLev;
 
             }
         }
@@ -117,6 +120,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level6Bool == true)
             {
                 NumLev = "Lev5";
+                StatLevButInfo.Levload = NumLev;
             }
         }
 
@@ -125,6 +129,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level7Bool == true)
             {
                 NumLev = "Lev6";
+                StatLevButInfo.Levload = NumLev;
 
             }
         }
@@ -134,6 +139,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level8Bool == true)
             {
                 NumLev = "Lev7";
+                StatLevButInfo.Levload = NumLev;
 
             }
         }
@@ -143,6 +149,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level9Bool == true)
             {
                 NumLev = "Lev8";
+                StatLevButInfo.Levload = NumLev;
 
 
 
@@ -155,6 +162,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level10Bool == true)
             {
                 NumLev = "Lev9";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -164,6 +172,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level11Bool == true)
             {
                 NumLev = "Lev10";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -173,6 +182,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level12Bool == true)
             {
                 NumLev = "Lev11";
+                StatLevButInfo.Levload = NumLev;
 
 					}
         }
@@ -183,6 +193,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level13Bool == true)
             {
                 NumLev = "Lev12";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -193,6 +204,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level14Bool == true)
             {
                 NumLev = "Lev13";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -202,6 +214,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level15Bool == true)
             {
                 NumLev = "Lev14";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -211,6 +224,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level16Bool == true)
             {
                 NumLev = "Lev15";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -226,6 +240,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level17Bool == true)
             {
                 NumLev = "Lev16";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -237,6 +252,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level18Bool == true)
             {
                 NumLev = "Lev17";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -247,6 +263,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level19Bool == true)
             {
                 NumLev = "Lev18";
+                StatLevButInfo.Levload = NumLev;
 
 			}
         }
@@ -258,6 +275,7 @@ namespace UnityStandardAssets._2D
             if (MainProp.Level20Bool == true)
             {
                 NumLev = "Lev19";
+                StatLevButInfo.Levload = NumLev;
 
 
             }
