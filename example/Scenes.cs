@@ -200,7 +200,6 @@ public static class Scenes
         var other = Obj("MyCamera", position: new Vector3(0, 0, -10));
         var myCam = other.AddComponent<MyCam>();
         myCam.Cam = other.AddComponent<Camera>();
-        myCam.Perspective = true;
         myCam.Damping4 = 0.5f;
         var follow = Obj("SimpleCamera").AddComponent<SimpleCamera>();
         follow.Cam = follow.gameObject;
