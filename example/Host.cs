@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -16,6 +17,15 @@ using UnityStandardAssets.CrossPlatformInput;
 public static class Host
 {
     const float Frame = 1f / 60;
+
+    /// <summary>
+    /// Each command and its number of words.
+    /// </summary>
+    static readonly Dictionary<string, int> Words = new Dictionary<string, int>
+    {
+        { "click", 3 }, { "slide", 3 }, { "axis", 3 }, { "hold", 2 }, { "release", 2 }, { "key", 2 }, { "unkey", 2 },
+        { "touch", 2 }, { "leave", 2 }, { "wait", 2 }, { "show", 2 }, { "state", 1 }, { "ads", 1 },
+    };
 
     /// <summary>
     /// Registers the scenes, then loads scene 0 and runs its first frame.
@@ -44,8 +54,13 @@ public static class Host
         Console.WriteLine("> " + line);
         string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         string arg = word.Length > 1 ? word[1] : null;
-        int needed = Array.IndexOf(new[] { "click", "slide", "axis" }, word[0]) >= 0 ? 3 : Array.IndexOf(new[] { "state", "ads" }, word[0]) >= 0 ? 1 : 2;
-        if (word.Length < needed || (needed == 2 && word[0] == "wait" && !float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out _)))
+        if (!Words.TryGetValue(word[0], out int needed))
+        {
+            Console.WriteLine("unknown command: " + line);
+            return;
+        }
+        string number = word.Length < needed ? null : word[0] == "wait" ? arg : word[0] == "slide" || word[0] == "axis" ? word[2] : "0";
+        if (number == null || !float.TryParse(number, NumberStyles.Float, CultureInfo.InvariantCulture, out float value))
         {
             Console.WriteLine("missing or bad arguments: " + line);
             return;
@@ -63,12 +78,18 @@ public static class Host
                 }
                 target.SendMessage(word[2]);
                 Engine.Frame(Frame);
+                Console.WriteLine("pressed " + word[2] + " on " + arg);
                 return;
             case "slide":
                 var slider = Find(arg, true);
                 if (slider == null)
                     return;
-                slider.GetComponent<Slider>().value = Number(word[2]);
+                if (slider.GetComponent<Slider>() == null)
+                {
+                    Console.WriteLine("no slider on " + arg);
+                    return;
+                }
+                slider.GetComponent<Slider>().value = value;
                 slider.SendMessage("OnChangeVAL");
                 Engine.Frame(Frame);
                 Show(slider);
@@ -76,13 +97,16 @@ public static class Host
             case "hold":
             case "release":
                 CrossPlatformInputManager.SetButton(arg, word[0] == "hold");
+                Console.WriteLine("touch button " + arg + (word[0] == "hold" ? " held" : " released"));
                 return;
             case "key":
             case "unkey":
                 Input.SetButton(arg, word[0] == "key");
+                Console.WriteLine("key " + arg + (word[0] == "key" ? " held" : " released"));
                 return;
             case "axis":
-                CrossPlatformInputManager.SetAxis(arg, Number(word[2]));
+                CrossPlatformInputManager.SetAxis(arg, value);
+                Console.WriteLine("touch axis " + arg + " at " + CrossPlatformInputManager.GetAxis(arg));
                 return;
             case "touch":
             case "leave":
@@ -94,9 +118,10 @@ public static class Host
                 trigger.SendMessage(message, player.GetComponent<Collider2D>());
                 player.SendMessage(message, trigger.GetComponent<Collider2D>());
                 Engine.Frame(Frame);
+                Console.WriteLine(player.name + (word[0] == "touch" ? " entered " : " left ") + arg);
                 return;
             case "wait":
-                for (int frames = (int)Math.Round(Number(arg) / Frame); frames > 0; frames--)
+                for (int frames = (int)Math.Round(value / Frame); frames > 0; frames--)
                     Engine.Frame(Frame);
                 Console.WriteLine("scene " + SceneManager.loadedScene + ", time " + Time.time.ToString("0.##"));
                 return;
@@ -110,9 +135,9 @@ public static class Host
                 return;
             case "ads":
                 Advertisement.Initialize();
+                Console.WriteLine("the ad service is initialized and ready");
                 return;
         }
-        Console.WriteLine("unknown command: " + line);
     }
 
     /// <summary>
@@ -125,11 +150,6 @@ public static class Host
         if (found == null)
             Console.WriteLine("unknown object: " + name);
         return found;
-    }
-
-    static float Number(string text)
-    {
-        return float.Parse(text, CultureInfo.InvariantCulture);
     }
 
     static void Show(GameObject obj)

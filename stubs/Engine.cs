@@ -18,7 +18,7 @@ namespace UnityEngine
         /// </summary>
         public void Invoke(string methodName, float time)
         {
-            Engine.Schedule(this, Engine.Find(GetType(), methodName), null, time);
+            Engine.Schedule(this, Engine.Method(GetType(), methodName), null, time);
         }
     }
 
@@ -141,7 +141,7 @@ namespace UnityEngine
             return GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
         }
 
-        internal static MethodInfo Find(Type type, string name)
+        internal static MethodInfo Method(Type type, string name)
         {
             if (!methods.TryGetValue((type, name), out var method))
                 methods[(type, name)] = method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
@@ -152,7 +152,7 @@ namespace UnityEngine
         {
             if (behaviour.gameObject.destroyed)
                 return null;
-            var method = Find(behaviour.GetType(), name);
+            var method = Method(behaviour.GetType(), name);
             return method == null ? null : method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
         }
 
