@@ -75,14 +75,14 @@ namespace UnityEngine
             {
                 fixedTime -= Time.fixedDeltaTime;
                 foreach (var behaviour in Behaviours())
-                    if (behaviour.enabled)
+                    if (behaviour.enabled && behaviour.started)
                         Call(behaviour, "FixedUpdate");
                 foreach (var body in GameObject.scene.Where(o => o.activeSelf).Select(o => o.GetComponent<Rigidbody2D>()).Where(b => b != null).ToList())
                     body.Step(Time.fixedDeltaTime);
             }
             Time.deltaTime = frameTime;
             foreach (var behaviour in Behaviours())
-                if (behaviour.enabled)
+                if (behaviour.enabled && behaviour.started)
                     Call(behaviour, "Update");
             foreach (var timer in timers.Where(t => t.due <= now).OrderBy(t => t.due).ToList())
             {
