@@ -11,7 +11,8 @@ public class LevelTests
     [Fact]
     public void EquippedAircraftSpawnsAtTheSpawnPoint()
     {
-        Play.Start(() => { MainProp.MainAirPlBool2 = true; ButInfoAirPls.PrefSaveInfo = 2; }, "click LevelGrid PressLev1", "click StartButton OnClick", "wait 0.5");
+        Play.Start(() => { MainProp.MainAirPlBool2 = true; ButInfoAirPls.PrefSaveInfo = 2; });
+        Play.Enter();
         var player = GameObject.FindWithTag("Player");
         Assert.Equal("PlayerPref2(Clone)", player.name);
         Assert.Equal(Play.Obj("SpawnPoint").transform.position, player.transform.position);
@@ -20,7 +21,8 @@ public class LevelTests
     [Fact]
     public void LaunchHidesTheButtonAndStartsPhysics()
     {
-        Play.Start(null, "click LevelGrid PressLev1", "click StartButton OnClick", "wait 0.5");
+        Play.Start();
+        Play.Enter();
         Assert.True(Play.Get<Rigidbody2D>("Player").isKinematic);
         Play.Do("click LaunchButton IsKinimaticButton", "wait 0.1");
         Assert.False(Play.Active("LaunchButton"));
@@ -241,7 +243,7 @@ public class LevelTests
     public void SpeedTorqueFollowsItsBranch(float speed, float torque)
     {
         Play.Start();
-        Play.Do("click LevelGrid PressLev1", "click StartButton OnClick", "wait 0.5");
+        Play.Enter();
         Play.Get<Rigidbody2D>("Player").velocity = new Vector2(speed, 0);
         Play.Do("wait 0.02");
         Assert.Equal(torque, Play.Get<SimpleControl>("Player").VelRot, 3);
@@ -259,7 +261,7 @@ public class LevelTests
     public void LiftSignFollowsTheAngleQuadrant(float nose, int sign)
     {
         Play.Start();
-        Play.Do("click LevelGrid PressLev1", "click StartButton OnClick", "wait 0.5");
+        Play.Enter();
         Play.Get<Rigidbody2D>("Player").velocity = new Vector2(10, 0);
         Play.Obj("Player").transform.eulerAngles = new Vector3(0, 0, nose);
         Play.Do("wait 0.02");

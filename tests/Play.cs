@@ -49,11 +49,20 @@ public static class Play
     }
 
     /// <summary>
-    /// Presses level button 1 (or the given one), starts that level and launches the aircraft.
+    /// Presses level button 1 (or the given one) and starts that level.
+    /// </summary>
+    public static void Enter(string press = "PressLev1")
+    {
+        Do("click LevelGrid " + press, "click StartButton OnClick", "wait 0.5");
+    }
+
+    /// <summary>
+    /// Enters the level and launches the aircraft.
     /// </summary>
     public static void Fly(string press = "PressLev1")
     {
-        Do("click LevelGrid " + press, "click StartButton OnClick", "wait 0.5", "click LaunchButton IsKinimaticButton");
+        Enter(press);
+        Do("click LaunchButton IsKinimaticButton");
     }
 
     public static void Do(params string[] commands)
