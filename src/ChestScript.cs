@@ -31,8 +31,7 @@ public class ChestScript : MonoBehaviour
         if (Money.gameObject.CompareTag("Player"))
         {
             ChestSound.Play(); // коины особый звук! 
-            // Quaternion(0,0,0,0) is not a unit quaternion.
-            Instantiate(PartCoins, Chest.transform.position, new Quaternion(0, 0, 0, 0));
+            Instantiate(PartCoins, Chest.transform.position, Quaternion.identity);
             coinTexter.Score += MainProp.ExtraMoneyInLevel;
 
             coi.Score += MainProp.ExtraMoneyInLevel;

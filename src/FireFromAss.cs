@@ -64,8 +64,8 @@ public class FireFromAss : MonoBehaviour
 
         if (Fuel > 0)
         { 
-            // Both Input and CrossPlatformInputManager are checked; if both report Jump, force and
-            // fuel use are applied twice in the same step.
+            // Both Input and CrossPlatformInputManager are checked; the touch button counts only
+            // while the key is up, so one held Jump pushes and burns fuel once a step.
             if (Input.GetButton("Jump"))
             {
                 Ass.AddRelativeForce(new Vector2(F, 0));
@@ -84,7 +84,7 @@ public class FireFromAss : MonoBehaviour
                 FuelBool = false;
             }
 
-            if (CrossPlatformInputManager.GetButton("Jump"))
+            if (CrossPlatformInputManager.GetButton("Jump") && !Input.GetButton("Jump"))
             {
                 Ass.AddRelativeForce(new Vector2(F, 0));
                 Fuel -= 1;
@@ -96,7 +96,7 @@ public class FireFromAss : MonoBehaviour
                     FuelSoundFunction();
                 }
             }
-            else
+            else if (!Input.GetButton("Jump"))
             {
                 FuelBool = false;
             }

@@ -116,6 +116,11 @@ namespace UnityEngine
             this.w = w;
         }
 
+        public static Quaternion identity
+        {
+            get { return new Quaternion(0, 0, 0, 1); }
+        }
+
         public static Quaternion Euler(float x, float y, float z)
         {
             return Axis(0, 1, 0, y) * Axis(1, 0, 0, x) * Axis(0, 0, 1, z);

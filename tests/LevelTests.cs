@@ -51,6 +51,26 @@ public class LevelTests
         Assert.False(body.freezeRotation);
     }
 
+    /// <summary>
+    /// Slot 7's lift stands across the smoothed motion: falling straight down, then moving at a
+    /// slant.
+    /// </summary>
+    [Fact]
+    public void OtherFlightModelLiftsAcrossTheMotion()
+    {
+        Play.Start(() => MainProp.MainAirPlBool7 = true, "click Shop SetPlayer7");
+        Play.Fly();
+        var model = Play.Get<FSopr>("Player");
+        foreach (var velocity in new[] { Vector2.zero, new Vector2(10, 10) })
+        {
+            Play.Get<Rigidbody2D>("Player").velocity = velocity;
+            Play.Do("wait 0.3");
+            Vector2 lift = model.PerpNew.normalized, motion = model.VLerp.normalized;
+            Assert.True(model.PerpNew.magnitude > 0);
+            Assert.InRange(lift.x * motion.x + lift.y * motion.y, -0.001f, 0.001f);
+        }
+    }
+
     [Fact]
     public void ThrusterBurnsFuelAndPickupsRefill()
     {
@@ -68,6 +88,11 @@ public class LevelTests
         Play.Do("touch Fuel");
         Assert.Equal(100, thruster.Fuel);
         Assert.Null(Play.Obj("Fuel"));
+
+        Play.Do("key Jump", "hold Jump", "wait 0.5");
+        Assert.InRange(thruster.Fuel, 70, 80);
+        Assert.True(Play.Get<Animator>("FireAnim").GetBool("FuelBool"));
+        Play.Do("unkey Jump", "release Jump");
 
         var fuel = Play.Obj("FuelInLevel");
         Play.Do("click FuelSpawner InstFuelFunction", "wait 0.05");

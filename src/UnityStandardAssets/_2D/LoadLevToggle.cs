@@ -49,8 +49,10 @@ namespace UnityStandardAssets._2D
         }
 
 		void InvFun(){
-            // NumLev is re-read from Levload at load time, which the LevN methods also write.
+            // NumLev is re-read from Levload at load time, which the LevN methods also write. With
+            // no level chosen yet it is null and nothing loads.
             NumLev = StatLevButInfo.Levload;
+            if (NumLev != null)
 			 SceneManager.LoadScene(NumLev);
 
 		}
