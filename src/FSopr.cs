@@ -60,7 +60,7 @@ public class FSopr : MonoBehaviour
         proverka = Bbb - Aaa.z;
         // |sin(2(a-π/2))| equals |sin 2a|, so lift peaks at 45 and 135 degrees of heading.
         F2 = Kf2 * Mathf.Abs(Mathf.Sin(2 * (Aa - Mathf.PI/2))) * S * V.magnitude;
-        Ccc = Mathf.Atan2(VLerp.y, VLerp.x) + (float)Mathf.PI/2;
+        Ccc = Mathf.Atan2(VLerp.y, VLerp.x) + Mathf.PI/2;
         Perp.x = PerpMag * Mathf.Cos(Ccc);
         Perp.y = PerpMag * Mathf.Sin(Ccc);
         PerpNew = Perp.normalized * F2;

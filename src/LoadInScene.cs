@@ -17,7 +17,7 @@ public class LoadInScene : MonoBehaviour {
 		// The scene must contain an object tagged "LoadL" with an Animator. Otherwise the next
 		// line throws.
 		LoadPan = GameObject.FindGameObjectWithTag("LoadL");
-		LoadAnim = (Animator)LoadPan.GetComponent<Animator>();
+		LoadAnim = LoadPan.GetComponent<Animator>();
         // Timing: 0.3 s to start the animation, plus 0.33 s to destroy, so the overlay is gone
         // about 0.63 s after Start.
         Invoke("InvokeFunction", 0.3f);

@@ -11,9 +11,6 @@ public class StartSpawnPoint : MonoBehaviour {
 
     void Start () {
         AirPl = GameObject.FindWithTag("Player");
-        
-        Transform AirPlTransf = AirPl.GetComponent<Transform>();
-        Transform StartSpawnTransform = StartSpawn.GetComponent<Transform>();
 
         Tr = StartSpawn.transform.position;
         AirPl.transform.position = Tr;

@@ -1,6 +1,3 @@
-using UnityStandardAssets._2D;
-
-
 namespace UnityStandardAssets._2D
 {
 
