@@ -37,21 +37,21 @@ public class FSopr : MonoBehaviour
     void Update()
     {
         Aaa = AirPl.transform.eulerAngles;
-        Aa = Aaa.z * Mathf.PI / 180; 
+        Aa = Aaa.z * Mathf.Deg2Rad; 
         V = AirPlRb.velocity;
         // Each axis needs its own SmoothDamp velocity reference.
         VLerp.x = Mathf.SmoothDamp(VLerp.x, V.x, ref CurVel, Damp1);
         VLerp.y = Mathf.SmoothDamp(VLerp.y, V.y, ref CurVel2, Damp1);
         VSmooth = new Vector2(VLerp.x, VLerp.y);
         Bb = Mathf.Atan2(VSmooth.y, VSmooth.x); 
-        Bbb = Bb * 180 / Mathf.PI; 
+        Bbb = Bb * Mathf.Rad2Deg; 
         // Atan2 gives -180 to 180 degrees, while eulerAngles.z runs 0 to 360, so negatives are
         // shifted into the same range. For example, -90 becomes 270.
         if (Bbb < 0)
         {
             Bbb = 360 + Bbb;
         }
-        BbnewRad = (Aaa.z - Bbb) * Mathf.PI / 180;
+        BbnewRad = (Aaa.z - Bbb) * Mathf.Deg2Rad;
         // Drag opposes V and grows with speed squared. It is full when the heading matches the
         // motion and zero when the craft moves sideways. For example, V=(10,0), Kf1=100, S=1,
         // aligned gives F=(-10,0).
