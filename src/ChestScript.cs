@@ -26,9 +26,9 @@ public class ChestScript : MonoBehaviour
     }
 
 
-    void OnTriggerEnter2D(Collider2D Money)
+    void OnTriggerEnter2D(Collider2D AirPl)
     {
-        if (Money.gameObject.CompareTag("Player"))
+        if (AirPl.gameObject.CompareTag("Player"))
         {
             ChestSound.Play(); // коины особый звук! 
             Instantiate(PartCoins, Chest.transform.position, Quaternion.identity);

@@ -44,7 +44,7 @@ public class MyCam : MonoBehaviour
 
     public float CurVel2;
     public float CurVel3;
-    private float CamColSmmoth;
+    private float CamColSmooth;
 
 
     public float CurVelel;
@@ -80,8 +80,8 @@ public class MyCam : MonoBehaviour
         // zoom collider is active.
         if (MainProp.CamcolZoomBool)
         {
-            CamColSmmoth = Mathf.SmoothDamp(Cam.transform.position.z, -200, ref CurVelel, Damping4);
-            Cam.transform.position = new Vector3(airPL.position.x + SmeshX + Xx, airPL.position.y + SmeshY + Yy, CamColSmmoth);
+            CamColSmooth = Mathf.SmoothDamp(Cam.transform.position.z, -200, ref CurVelel, Damping4);
+            Cam.transform.position = new Vector3(airPL.position.x + SmeshX + Xx, airPL.position.y + SmeshY + Yy, CamColSmooth);
         } 
 
         Xx = Mathf.SmoothDamp(Xx, AirPl.velocity.x / Kf1, ref CurVel2, Damping2);

@@ -43,7 +43,7 @@ public class NewCamera : MonoBehaviour
 
     public float CurVel2;
     public float CurVel3;       
-    private float CamColSmmoth;
+    private float CamColSmooth;
 
 
     public float CurVelel;
@@ -80,8 +80,8 @@ public class NewCamera : MonoBehaviour
         //только когда CamcolZoomBool == True
         if (MainProp.CamcolZoomBool)
         {
-            CamColSmmoth = Mathf.SmoothDamp(Cam.transform.position.z, -80, ref CurVelel, Damping4);
-            Cam.transform.position = new Vector3(airPL.position.x + SmeshX + Xx, airPL.position.y + SmeshY + Yy, CamColSmmoth);
+            CamColSmooth = Mathf.SmoothDamp(Cam.transform.position.z, -80, ref CurVelel, Damping4);
+            Cam.transform.position = new Vector3(airPL.position.x + SmeshX + Xx, airPL.position.y + SmeshY + Yy, CamColSmooth);
         }
         else
         {            

@@ -6,11 +6,11 @@ using UnityEngine;
 public class ParticleCoins : MonoBehaviour
 {
     public GameObject ThisGO;
-    private float timetime = 2f;
+    private float lifeTime = 2f;
 
     void Start()
     {
-        Invoke("DestThis", timetime);
+        Invoke("DestThis", lifeTime);
     }
 
     void DestThis()
