@@ -201,7 +201,7 @@ public class PressButLev : MonoBehaviour {
         Outliner15.SetActive(false);
         Outliner16.SetActive(false);
 
-        // The level is locked, so Levload and the checkmark stay on the earlier choice.
+        // While the level is locked, Levload and the checkmark stay on the earlier choice.
         if (MainProp.Level1Bool)
         {
             // This is the scene name passed to SceneManager.LoadScene, so it must match a scene in
